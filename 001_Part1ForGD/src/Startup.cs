@@ -13,7 +13,6 @@ namespace Part1ForGD
 		[STAThread]
 		public static void Main( string[] args )
 		{
-            Application app = Application.Current;
             String CurrentCulture = String.Empty;
             ResourceDictionary LangDict = new ResourceDictionary();
             try
