@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Management;
 
 namespace ControllerForcePower
@@ -23,7 +22,7 @@ namespace ControllerForcePower
 
                 // Every matching instance gets the same value; with no instances, nothing runs and
                 // nothing prints.
-                foreach (ManagementObject queryObj in searcher.Get().Cast<ManagementObject>())
+                foreach (ManagementObject queryObj in searcher.Get())
                 {
                     ManagementBaseObject inParams = queryObj.GetMethodParameters("SetForcePower");
                     inParams["Data"] = int.Parse(args[0]);
